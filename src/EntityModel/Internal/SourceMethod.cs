@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
 using LorlaNor.Core.Entities;
-using LorlaNor.Core.Entities.Definitions;
-using LorlaNor.Core.Entities.ProjectHelper;
 
 namespace EntityModel.Internal
 {

@@ -1,5 +1,3 @@
-using LorlaNor.Core.Domain.Identity;
-
 namespace LorlaNor.Core.Entities;
 
 public class IEntity

@@ -25,11 +25,12 @@ namespace LorlaNor.Core.Extension
             // access the HttpContext directly in Razor views. this registration is only designed for advanced users who know what are they aiming for.
             services.AddSingleton<IHttpContextAccessor, HttpContextAccessor>();
             // The engine is a single shared instance for the application's lifetime.
-            services.AddSingleton<IEngine, LorlaNorEngine>();
+            services.AddSingleton(EngineContext.Current);
 
             // Both writers are singletons, so one instance serves every request.
             services.AddSingleton<IExcelConverter, ExcelConverter>();
             services.AddSingleton<IStreamingExportWriter, StreamingExportWriter>();
+            services.AddSingleton<IDataGridService, DataGridService>();
         }
 
         /// <summary>

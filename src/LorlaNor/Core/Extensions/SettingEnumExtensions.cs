@@ -18,7 +18,7 @@ public static class SettingEnumExtensions
     /// Password inputs yield null rather than "password", so callers get no type value for them.
     /// </summary>
     public static string? ToSettingValue(this SettingInputType value)
-        => value == SettingInputType.password ? null : value.ToString().ToLowerInvariant();
+        => value == SettingInputType.Password ? null : value.ToString().ToLowerInvariant();
 
     public static string ToSettingValue(this DataGridColumnType value)
         => value.ToString().ToLowerInvariant();

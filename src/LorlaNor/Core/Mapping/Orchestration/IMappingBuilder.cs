@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using LorlaNor.Core.Enums;
-using LorlaNor.Core.Mapping.Internal.Entities;
 
 namespace LorlaNor.Core.Mapping.Orchestration;
 

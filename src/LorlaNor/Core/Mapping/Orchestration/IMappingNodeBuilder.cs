@@ -1,5 +1,4 @@
 using System.Linq.Expressions;
-using LorlaNor.Core.Mapping.Internal.Entities;
 
 namespace LorlaNor.Core.Mapping.Orchestration;
 

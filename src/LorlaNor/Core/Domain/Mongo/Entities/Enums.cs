@@ -33,7 +33,11 @@ namespace LorlaNor.Core.Domain.Mongo.Entities
         [Display("İşlendi")]
         Processed = 1,
         [Display("Reddedildi")]
-        Rejected = 2
+        Rejected = 2,
+        [Display("Onaylandı")]
+        Ok = 3,
+        [Display("İptal Edildi")]
+        Cancelled = 4
     }
 
     public enum DataProvider

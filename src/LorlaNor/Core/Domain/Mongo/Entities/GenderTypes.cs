@@ -1,4 +1,4 @@
-using LorlaNor.Core.Attribute;
+using LorlaNor.Core;
 
 namespace LorlaNor.Core.Domain.Mongo.Entities
 {

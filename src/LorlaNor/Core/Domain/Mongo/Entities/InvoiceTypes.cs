@@ -1,4 +1,3 @@
-using LorlaNor.Core.Helpers;
 using LorlaNor.Core.Models;
 
 namespace LorlaNor.Core.Domain.Mongo.Entities

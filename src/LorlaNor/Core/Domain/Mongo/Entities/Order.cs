@@ -4,9 +4,7 @@ using System.Linq;
 using MongoDB.Bson.Serialization.Attributes;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using Shared;
 using LorlaNor.Core.Models;
-using LorlaNor.Model.Mongo;
 
 namespace LorlaNor.Core.Domain.Mongo.Entities
 {

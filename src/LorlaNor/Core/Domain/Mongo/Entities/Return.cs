@@ -68,32 +68,11 @@ public class Return:BaseEntityMongo
     public Dates Dates { get; set; }=new Dates();
 }
 
-/// <summary>
-/// Members are persisted by name, not by position, so reordering is harmless in storage.
-/// </summary>
-public enum ReturnStatus {
-    Pending,
-    Ok,
-    Cancelled,
-    Rejected,
-
-}
-
-public class ReturnItem{
-    [Display("Ürün Id")]
-    [JsonProperty("product_id")]
-    [BsonElement("product_id")]
-    public int ProductId { get; set; }
-
+public partial class ReturnItem{
     [Display("Sipariş Ürün Id")]
     [JsonProperty("order_details_id")]
     [BsonElement("order_details_id")]
     public int OrderDetailsId { get; set; }
-
-    [Display("Birim Fiyat")]
-    [JsonProperty("unit_price")]
-    [BsonElement("unit_price")]
-    public decimal UnitPrice { get; set; }
 
     [Display("Miktar")]
     [JsonProperty("quantity")]
@@ -105,11 +84,6 @@ public class ReturnItem{
     [BsonElement("amount")]
     public decimal Amount { get; set; }
 
-    [Display("İade Sebebi")]
-    [JsonProperty("reason")]
-    [BsonElement("reason")]
-    public string Reason { get; set; }
-
     /// <summary>
     /// Plain integer, unlike the enum status on Return, so its values carry no names in storage.
     /// </summary>
@@ -118,7 +92,7 @@ public class ReturnItem{
     [BsonElement("status")]
     public int Status { get; set; }
 }
-public class ReturnCharges{
+public partial class ReturnCharges{
     [Display("İade Ücreti")]
     [JsonProperty("return_cost")]
     [BsonElement("return_cost")]

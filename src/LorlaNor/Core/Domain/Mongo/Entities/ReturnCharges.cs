@@ -7,7 +7,7 @@ namespace LorlaNor.Core.Domain.Mongo.Entities;
 /// <summary>
 /// Charges sit beside the items, not inside each item, so they apply once per return.
 /// </summary>
-public class ReturnCharges
+public partial class ReturnCharges
 {
     /// <summary>
     /// All three amounts default to 0 when the element is absent.

@@ -7,7 +7,7 @@ namespace LorlaNor.Core.Domain.Mongo.Entities;
 /// <summary>
 /// Has no base entity or audit fields; it is meant to be embedded inside another stored document.
 /// </summary>
-public class ReturnItem
+public partial class ReturnItem
 {
     /// <summary>
     /// The C# name ID maps to return_item_id in both JSON and BSON, so renaming the property alone
