@@ -1,4 +1,5 @@
 using System.ComponentModel;
+using System.Runtime.CompilerServices;
 using System.Text;
 using Excel.IO;
 using LorlaNor.Core.Configuration;
@@ -57,10 +58,10 @@ public class ExportTests
         new() { Code = "P-2", Name = "Say \"hi\", twice", Price = 3m, Secret = "s2" }
     };
 
-    static async Task<byte[]> WriteCsvAsync(CsvExportOptions options, CancellationToken cancellationToken = default)
+    static async Task<byte[]> WriteCsvAsync(CsvExportOptions options)
     {
         using var output = new MemoryStream();
-        await FromContainer<IStreamingExportWriter>().WriteCsvAsync(output, Stream(Products), options, cancellationToken);
+        await FromContainer<IStreamingExportWriter>().WriteCsvAsync(output, Stream(Products), options);
         return output.ToArray();
     }
 
@@ -89,13 +90,31 @@ public class ExportTests
         Assert.Empty(ExportRowSchema.For<ProductRow>(new CsvExportOptions { Columns = new[] { "nothing" } }).Headers);
     }
 
+    /// <summary>
+    /// A source that honours the token it is enumerated with and cancels after its first row.
+    /// </summary>
+    static async IAsyncEnumerable<ProductRow> CancelAfterFirst(CancellationTokenSource source, [EnumeratorCancellation] CancellationToken token = default)
+    {
+        foreach (var row in Products)
+        {
+            token.ThrowIfCancellationRequested();
+            yield return row;
+            source.Cancel();
+            await Task.Yield();
+        }
+    }
+
     [Fact]
-    public async Task Cancellation_stops_the_export_between_rows()
+    public async Task Cancellation_stops_the_export_between_rows_and_keeps_what_was_written()
     {
         using var cancellation = new CancellationTokenSource();
-        cancellation.Cancel();
-        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => WriteCsvAsync(null, cancellation.Token));
-        await Assert.ThrowsAsync<ArgumentNullException>(() => FromContainer<IStreamingExportWriter>().WriteCsvAsync<ProductRow>(new MemoryStream(), null));
+        using var output = new MemoryStream();
+        var writer = FromContainer<IStreamingExportWriter>();
+
+        await Assert.ThrowsAnyAsync<OperationCanceledException>(() => writer.WriteCsvAsync(output, CancelAfterFirst(cancellation), null, cancellation.Token));
+        Assert.Equal("\uFEFFCode,Product name,Price\r\nP-1,Plain,12.5\r\n", Encoding.UTF8.GetString(output.ToArray()));
+        Assert.True(output.CanWrite);
+        await Assert.ThrowsAsync<ArgumentNullException>(() => writer.WriteCsvAsync<ProductRow>(output, null));
     }
 
     [Fact]
