@@ -63,7 +63,7 @@ public class DataGridTests
             Assert.Equal(new[] { true, false, false }, rows.Select(r => r.Locked));
             Assert.Equal(new int?[] { 7, null, 1 }, rows.Select(r => r.Priority));
 
-            var dictionaries = await EngineContext().GetDataGridByIdAsDictionary<PriceRow>(gridId);
+            var dictionaries = await GridService().GetDataGridByIdAsDictionary<PriceRow>(gridId);
             Assert.Equal("10", dictionaries[0]["Amount"]);
 
             await using (var connection = new NpgsqlConnection(TestApp.ConnectionString))
@@ -75,11 +75,11 @@ public class DataGridTests
             }
 
             Assert.Equal(new[] { "A", "B", "C" }, (await setting.GetAsync()).Select(r => r.Code));
-            Assert.Equal("changed", (await EngineContext().GetDataGridByIdAsDictionary<PriceRow>(gridId))[0]["Code"]);
+            Assert.Equal("changed", (await GridService().GetDataGridByIdAsDictionary<PriceRow>(gridId))[0]["Code"]);
         }
     }
 
-    static IDataGridService EngineContext() => Infrastructure.EngineContext.Current.Resolve<IDataGridService>();
+    static IDataGridService GridService() => Infrastructure.EngineContext.Current.Resolve<IDataGridService>();
 
     [Fact]
     public async Task Blank_or_non_numeric_raw_gives_an_empty_grid_without_a_read()
