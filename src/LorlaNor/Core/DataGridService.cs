@@ -79,16 +79,18 @@ ORDER BY r.""DisplayIndex"", r.""RowID"", col.""DisplayIndex""";
     }
 
     /// <summary>
-    /// A blank cell leaves the property's default, but a string keeps what was stored.
+    /// A blank cell gives null, which reflection sets as the property's default; a string keeps
+    /// what was stored.
     /// </summary>
     private static object ConvertCell(string value, Type propertyType)
     {
         if (propertyType == typeof(string))
             return value;
 
-        var type = Nullable.GetUnderlyingType(propertyType) ?? propertyType;
         if (string.IsNullOrWhiteSpace(value))
-            return propertyType.IsValueType && Nullable.GetUnderlyingType(propertyType) == null ? Activator.CreateInstance(propertyType) : null;
+            return null;
+
+        var type = Nullable.GetUnderlyingType(propertyType) ?? propertyType;
 
         if (type.IsEnum)
             return Enum.Parse(type, value, ignoreCase: true);
