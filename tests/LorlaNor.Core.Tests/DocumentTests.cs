@@ -1,5 +1,6 @@
 using LorlaNor.Core.Domain.Mongo;
 using LorlaNor.Core.Domain.Mongo.Entities;
+using LorlaNor.Core.Models.Management;
 using MongoDB.Bson;
 using MongoDB.Bson.Serialization;
 using Newtonsoft.Json;
@@ -57,5 +58,14 @@ public class DocumentTests
             Assert.NotNull(JsonConvert.DeserializeObject(JsonConvert.SerializeObject(Activator.CreateInstance(type)), type));
             Assert.NotEqual(MongoEntityTypeEnum.None, ((MongoEntityTypeAttribute)Attribute.GetCustomAttribute(type, typeof(MongoEntityTypeAttribute)))!.EntityType);
         }
+    }
+
+    [Fact]
+    public void A_management_payload_read_with_system_text_json_keeps_its_integrations()
+    {
+        var root = System.Text.Json.JsonSerializer.Deserialize<Root>(
+            """{"container":{"container_id":7,"integrations":[{"integration_id":42,"name":"Shop","license_code":"LC-1","icon":"shop.png"}]}}""")!;
+        var integration = Assert.Single(root.Container.Integrations);
+        Assert.Equal((7, 42, "Shop", "LC-1", "shop.png"), (root.Container.ContainerId, integration.IntegrationID, integration.Name, integration.LicenseCode, integration.Icon));
     }
 }

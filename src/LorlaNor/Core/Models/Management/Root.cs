@@ -111,23 +111,18 @@ namespace LorlaNor.Core.Models.Management
         [JsonPropertyName("integrations")]
         public List<ContainerIntegrationExtended> Integrations { get; set; }
         
-        /// <summary>
-        /// Uses Newtonsoft attributes, which System.Text.Json ignores; read through Root,
-        /// properties bind by their C# names, so snake_case fields such as integration_id stay
-        /// unset.
-        /// </summary>
         public class ContainerIntegrationExtended
         {
-            [Newtonsoft.Json.JsonProperty(PropertyName = "integration_id")]
+            [JsonPropertyName("integration_id")]
             public int IntegrationID { get; set; }
 
-            [Newtonsoft.Json.JsonProperty(PropertyName = "name")]
+            [JsonPropertyName("name")]
             public string Name { get; set; }
 
-            [Newtonsoft.Json.JsonProperty(PropertyName = "license_code")]
+            [JsonPropertyName("license_code")]
             public string LicenseCode { get; set; }
 
-            [Newtonsoft.Json.JsonProperty(PropertyName = "icon")]
+            [JsonPropertyName("icon")]
             public string Icon { get; set; }
         }
     }
