@@ -49,7 +49,7 @@ namespace Excel.IO
 			try
 			{
 				// The header line is always written, even when the sequence yields no rows.
-				await streamWriter.WriteLineAsync(BuildCsvLine(schema.Headers, separator));
+				await streamWriter.WriteLineAsync(BuildCsvLine(System.Array.ConvertAll(schema.Headers, header => CsvCellFormatter.Escape(header, separator)), separator));
 
 				int rowCount = 0;
 				await foreach (T row in rows.WithCancellation(cancellationToken))
