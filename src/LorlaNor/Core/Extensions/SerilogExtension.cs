@@ -11,7 +11,7 @@ public static class SerilogExtension
     /// </summary>
     public static void EnrichFromRequest(IDiagnosticContext diagnosticContext, Microsoft.AspNetCore.Http.HttpContext httpContext)
     {
-        diagnosticContext.Set("ClientIP", httpContext.Connection.RemoteIpAddress.ToString());
+        diagnosticContext.Set("ClientIP", httpContext.Connection.RemoteIpAddress?.ToString());
         diagnosticContext.Set("UserAgent", httpContext.Request.Headers["User-Agent"].FirstOrDefault());
     }
 }
