@@ -32,8 +32,8 @@ namespace LorlaNor.Core.Configuration
             // fails when it is declared, not when it is evaluated.
             var column = SettingDependencyExpression.Property(source, "Kaynak kolon");
             return new ValueConditionBuilder<TValue>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.Row, column.Name, op, values, gridIsEmpty: false,
-                    conditionType: typeof(TValue), matchedRow: null));
+                _owner.Commit(_pending, DependencyScope.Row, column.Name, op, values, sourceIsDataGrid: false,
+                    sourceValueType: typeof(TValue), match: null));
         }
 
         // Satir-ici AND-toplulugu: ayni satirdaki tum kosullar tek kural olarak kaydedilir.
@@ -58,22 +58,22 @@ namespace LorlaNor.Core.Configuration
         public ValueConditionBuilder<TValue> WhenSetting<TValue>(Expression<Func<TSetting, SettingValue<TValue>>> source)
         {
             // Only the property name is kept as the source key; the value type goes along
-            // separately as conditionType.
+            // separately as sourceValueType.
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak ayar").Name;
             return new ValueConditionBuilder<TValue>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, gridIsEmpty: false,
-                    conditionType: typeof(TValue), matchedRow: null));
+                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, sourceIsDataGrid: false,
+                    sourceValueType: typeof(TValue), match: null));
         }
 
         // Diger bir ayarin tek-secim degeri (SingleSelectSettingValue).
         public ValueConditionBuilder<string> WhenSetting(Expression<Func<TSetting, SingleSelectSettingValue>> source)
         {
-            // Single-select values are compared as strings, so conditionType is typeof(string)
+            // Single-select values are compared as strings, so sourceValueType is typeof(string)
             // whatever the option's underlying type is.
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak ayar").Name;
             return new ValueConditionBuilder<string>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, gridIsEmpty: false,
-                    conditionType: typeof(string), matchedRow: null));
+                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, sourceIsDataGrid: false,
+                    sourceValueType: typeof(string), match: null));
         }
 
         // Diger bir ayarin grid'i + join anahtarlari: eslenen satir kosulu.
@@ -104,14 +104,14 @@ namespace LorlaNor.Core.Configuration
             => CommitGridSource(source, DependencyOperator.IsNotEmpty);
 
         /// <summary>
-        /// Empty and not-empty checks carry no values and no conditionType; gridIsEmpty: true marks
-        /// the source as a whole grid, not a value.
+        /// Empty and not-empty checks carry no values and no sourceValueType; sourceIsDataGrid: true
+        /// marks the source as a whole grid, not a value.
         /// </summary>
         private void CommitGridSource<TOther>(Expression<Func<TSetting, DataGridSettingValue<TOther>>> source, DependencyOperator op)
             where TOther : BaseDataGridModel
         {
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak datagrid").Name;
-            _owner.Commit(_pending, DependencyScope.Group, otherKey, op, Array.Empty<string>(), gridIsEmpty: true, conditionType: null, matchedRow: null);
+            _owner.Commit(_pending, DependencyScope.Group, otherKey, op, Array.Empty<string>(), sourceIsDataGrid: true, sourceValueType: null, match: null);
         }
     }
 
@@ -154,8 +154,8 @@ namespace LorlaNor.Core.Configuration
         {
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak ayar").Name;
             return new ValueConditionBuilder<TValue>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, gridIsEmpty: false,
-                    conditionType: typeof(TValue), matchedRow: null));
+                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, sourceIsDataGrid: false,
+                    sourceValueType: typeof(TValue), match: null));
         }
 
         // Diger bir ayarin tek-secim degeri (SingleSelectSettingValue).
@@ -163,8 +163,8 @@ namespace LorlaNor.Core.Configuration
         {
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak ayar").Name;
             return new ValueConditionBuilder<string>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, gridIsEmpty: false,
-                    conditionType: typeof(string), matchedRow: null));
+                _owner.Commit(_pending, DependencyScope.Group, otherKey, op, values, sourceIsDataGrid: false,
+                    sourceValueType: typeof(string), match: null));
         }
 
         // Diger bir grid-ayarinin bos/dolu olmasi.
@@ -180,7 +180,7 @@ namespace LorlaNor.Core.Configuration
             where TOther : BaseDataGridModel
         {
             var otherKey = SettingDependencyExpression.Property(source, "Kaynak datagrid").Name;
-            _owner.Commit(_pending, DependencyScope.Group, otherKey, op, Array.Empty<string>(), gridIsEmpty: true, conditionType: null, matchedRow: null);
+            _owner.Commit(_pending, DependencyScope.Group, otherKey, op, Array.Empty<string>(), sourceIsDataGrid: true, sourceValueType: null, match: null);
         }
     }
 }

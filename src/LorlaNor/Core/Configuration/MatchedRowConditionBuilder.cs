@@ -28,7 +28,7 @@ namespace LorlaNor.Core.Configuration
             // The column is resolved on TOther, the other grid's row type, not on the target grid.
             var column = SettingDependencyExpression.Property(source, "Eşleşen satır kaynak kolonu");
             return new ValueConditionBuilder<TValue>((op, values) =>
-                _owner.Commit(_pending, DependencyScope.MatchedRow, column.Name, op, values, gridIsEmpty: false, conditionType: typeof(TValue), matchedRow: _match));
+                _owner.Commit(_pending, DependencyScope.MatchedRow, column.Name, op, values, sourceIsDataGrid: false, sourceValueType: typeof(TValue), match: _match));
         }
     }
 }

@@ -173,24 +173,24 @@ namespace LorlaNor.Core.Configuration
             string sourceKey,
             DependencyOperator op,
             IReadOnlyList<string> values,
-            bool gridIsEmpty,
-            Type? conditionType,
-            MatchedRowInfo? matchedRow = null)
+            bool sourceIsDataGrid,
+            Type? sourceValueType,
+            MatchedRowInfo? match = null)
         {
             var condition = new SettingDependencyCondition
             {
                 SourceKey = sourceKey,
                 Operator = op,
                 Values = values ?? Array.Empty<string>(),
-                SourceGridKey = matchedRow?.SourceGridKey,
-                MatchLocalKey = matchedRow?.LocalKey,
-                MatchRemoteKey = matchedRow?.RemoteKey,
-                SourceIsDataGrid = gridIsEmpty
+                SourceGridKey = match?.SourceGridKey,
+                MatchLocalKey = match?.LocalKey,
+                MatchRemoteKey = match?.RemoteKey,
+                SourceIsDataGrid = sourceIsDataGrid
             };
 
             // A single condition goes through CommitAll so that it passes the same validation as
             // conditions gathered by All.
-            CommitAll(pending, scope, new[] { (condition, conditionType) });
+            CommitAll(pending, scope, new[] { (condition, sourceValueType) });
         }
 
         /// <summary>
