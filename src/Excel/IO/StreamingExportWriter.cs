@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using System.IO;
 using System.Threading;
 using System.Threading.Tasks;
@@ -49,7 +50,7 @@ namespace Excel.IO
 			try
 			{
 				// The header line is always written, even when the sequence yields no rows.
-				await streamWriter.WriteLineAsync(BuildCsvLine(System.Array.ConvertAll(schema.Headers, header => CsvCellFormatter.Escape(header, separator)), separator));
+				await streamWriter.WriteLineAsync(BuildCsvLine(schema.Headers, separator));
 
 				int rowCount = 0;
 				await foreach (T row in rows.WithCancellation(cancellationToken))
@@ -59,8 +60,7 @@ namespace Excel.IO
 					string[] cells = new string[schema.Properties.Length];
 					for (int i = 0; i < schema.Properties.Length; i++)
 					{
-						string raw = CsvCellFormatter.Format(schema.Properties[i].GetValue(row));
-						cells[i] = CsvCellFormatter.Escape(raw, separator);
+						cells[i] = CsvCellFormatter.Format(schema.Properties[i].GetValue(row));
 					}
 
 					await streamWriter.WriteLineAsync(BuildCsvLine(cells, separator));
@@ -82,7 +82,10 @@ namespace Excel.IO
 			}
 		}
 
+		/// <summary>
+		/// Escapes each cell, header or data alike, and joins them with the separator.
+		/// </summary>
 		static string BuildCsvLine(IReadOnlyList<string> cells, char separator) =>
-			string.Join(separator.ToString(), cells);
+			string.Join(separator.ToString(), cells.Select(cell => CsvCellFormatter.Escape(cell, separator)));
 	}
 }
