@@ -10,7 +10,7 @@ namespace LorlaNor.Core.Domain.Mongo.Entities;
 public partial class ReturnCharges
 {
     /// <summary>
-    /// All three amounts default to 0 when the element is absent.
+    /// Each amount, ReturnCost in Return.cs included, defaults to 0 when its element is absent.
     /// </summary>
     [Display("Kargo Ücreti", 0, LorlaNor.Abstract.Shared.SourceTypeEnum.DataSource)]
     [JsonProperty("shipping")]
